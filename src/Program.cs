@@ -18,11 +18,8 @@ internal static partial class Program {
         ClickEXE.Runtime.ScriptResourceDictionary tempScriptResourceDictionary = script.Resources;
         tempScriptResourceDictionary.AddAvailableLanguage("de");
         System.Xml.XmlDocument tempXml = new System.Xml.XmlDocument();
-        System.Xml.XmlElement tempResource = tempXml.CreateElement("Resource");
         tempXml.LoadXml("<Resource name=\"echoHalloausCX5\" type=\"Other\"><Language id=\"0\" embedded=\"true\">ZWNobyAiSGFsbG8gYXVzIENYNS4i</Language></Resource>");
-        // LoadXml replaced the document, so the element created above is discarded in favour of
-        // the loaded root.
-        tempResource = tempXml.DocumentElement;
+        System.Xml.XmlElement tempResource = tempXml.DocumentElement;
         ClickEXE.Runtime.ScriptResource scriptResource11;
         scriptResource11 = new ClickEXE.Runtime.ScriptResource(tempScriptResourceDictionary, tempResource);
         // The dictionary key matches the resource's name attribute.

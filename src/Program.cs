@@ -20,10 +20,9 @@ internal static partial class Program {
         System.Xml.XmlDocument tempXml = new System.Xml.XmlDocument();
         tempXml.LoadXml("<Resource name=\"echoHalloausCX5\" type=\"Other\"><Language id=\"0\" embedded=\"true\">ZWNobyAiSGFsbG8gYXVzIENYNS4i</Language></Resource>");
         System.Xml.XmlElement tempResource = tempXml.DocumentElement;
-        ClickEXE.Runtime.ScriptResource scriptResource11;
-        scriptResource11 = new ClickEXE.Runtime.ScriptResource(tempScriptResourceDictionary, tempResource);
+        ClickEXE.Runtime.ScriptResource scriptResource = new ClickEXE.Runtime.ScriptResource(tempScriptResourceDictionary, tempResource);
         // The dictionary key matches the resource's name attribute.
-        tempScriptResourceDictionary.Add("echoHalloausCX5", scriptResource11);
+        tempScriptResourceDictionary.Add("echoHalloausCX5", scriptResource);
         script.DeSerializeCmds("H4sIAAAAAAAEAHVPwQrCMBT7lfLubioIIlbRbSJ48KLooZfaPrWsfZW1k/ltHvwkf8ExxJuXJIRAkvfzNZ03zrI7VsF44jBI+sCQlNeGLhzqeO6NYT6bZt45STr8FPvy7nFDDrkvGlR1RGArY5Gka03ldIJNay2qS+2QYuCQblg2EfvQ9nUotoR5Ze4ocl92IRTKGlUWx0Kguvq1tNbLOmTHUXKSEdhBmrinaGxmfUDNoR2c/plVkAa2rFCWh6uMHIZdNP2d+QCXNUgdAAEAAA==");
         return script;
     }
